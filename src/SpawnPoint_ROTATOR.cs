@@ -1,0 +1,15 @@
+[System.Serializable]
+public class SpawnPoint_ROTATOR : UnityEngine.MonoBehaviour
+{
+    public float rotspeed = 2;
+
+    public virtual void Start()
+    {
+
+    }
+    /// <summary>
+    /// Degrees per second about local z; the default 2 is a slow turn.
+    /// </summary>
+    public virtual void Update() => transform.Rotate(new UnityEngine.Vector3(0, 0, 1) * UnityEngine.Time.deltaTime * rotspeed);
+    public virtual void Main() { }
+}
