@@ -9,24 +9,23 @@ using UnityEngine.UI;
 
 T Add<T>(string name) where T : Component, new() => new GameObject(name).AddComponent<T>();
 
-Transform Prefab(string name, params Type[] components)
-{
-    var prefab = Engine.Prefab(name);
-    foreach (var type in components)
-        typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(prefab, null);
-    return prefab.transform;
-}
-
-var explosion = Prefab("explosion", typeof(bigbuuuumkill));
-var createeffect = Prefab("createeffect", typeof(effectRotate_1));
+var explosion = Engine.Prefab("explosion");
+explosion.AddComponent<bigbuuuumkill>();
+var createeffect = Engine.Prefab("createeffect");
+createeffect.AddComponent<effectRotate_1>();
 
 var turntable = Add<SpawnPoint_ROTATOR>("forogkozepnagylap").transform;
 var player = new GameObject("PLAYER") { tag = "Player" };
-var bullet = Prefab("Bullet", typeof(Rigidbody), typeof(TAV));
-bullet.GetComponent<TAV>().explosion_Effect = explosion;
-player.AddComponent<shoot>().enemyprefab = bullet;
-Add<shoot_2_LR>("Shoot_left").enemyprefab =
-    Prefab("BIGBUMM", typeof(Renderer), typeof(Collider), typeof(Rigidbody), typeof(bigbummscriptNOO));
+var bullet = Engine.Prefab("Bullet");
+bullet.AddComponent<Rigidbody>();
+bullet.AddComponent<TAV>().explosion_Effect = explosion.transform;
+player.AddComponent<shoot>().enemyprefab = bullet.transform;
+var bomb = Engine.Prefab("BIGBUMM");
+bomb.AddComponent<Renderer>();
+bomb.AddComponent<Collider>();
+bomb.AddComponent<Rigidbody>();
+bomb.AddComponent<bigbummscriptNOO>();
+Add<shoot_2_LR>("Shoot_left").enemyprefab = bomb.transform;
 new GameObject("KOZPONT");
 for (var i = 1; i <= 4; i++)
     new GameObject("SpawnPoint_" + i).transform.position = new Vector3(i % 2 == 0 ? 40 : -40, i > 2 ? -20 : 20, -100);
@@ -38,22 +37,30 @@ hud.textdraw_2 = Add<Text>("Text_Credits");
 hud.textdraw_3 = Add<Text>("Text_3");
 hud.textdraw_4 = Add<Text>("Text_4");
 hud.textdraw_5 = Add<Text>("Text_5");
-hud.explosion_1 = explosion;
+hud.explosion_1 = explosion.transform;
 
 var creator = Add<EnemyCreator_1>("EnemyCreator");
-creator.enemy_1 = Prefab("Enemy", typeof(AI2));
-creator.enemy_1.GetComponent<AI2>().explosion_1 = explosion;
-creator.enemy_1.GetComponent<AI2>().createeffect = createeffect;
-creator.enemy_2 = Prefab("Enemy_3", typeof(AI_3));
-creator.enemy_2.GetComponent<AI_3>().explosion_1 = explosion;
-creator.enemy_2.GetComponent<AI_3>().createeffect = createeffect;
-creator.enemy_2.GetComponent<AI_3>().bulletShoot_1 = Prefab("EnemyBullet", typeof(Rigidbody));
+var enemy = Engine.Prefab("Enemy");
+var homer = enemy.AddComponent<AI2>();
+homer.explosion_1 = explosion.transform;
+homer.createeffect = createeffect.transform;
+creator.enemy_1 = enemy.transform;
+var enemy3 = Engine.Prefab("Enemy_3");
+var shooter = enemy3.AddComponent<AI_3>();
+shooter.explosion_1 = explosion.transform;
+shooter.createeffect = createeffect.transform;
+var enemyBullet = Engine.Prefab("EnemyBullet");
+enemyBullet.AddComponent<Rigidbody>();
+shooter.bulletShoot_1 = enemyBullet.transform;
+creator.enemy_2 = enemy3.transform;
 Add<EnemyAI>("Chaser").transform.position = new Vector3(0, 30, -130);
 
 var szinti = Add<SzintiCreator>("SzintiCreator");
-szinti.kockaprefab = Prefab("Kocka", typeof(Szinti_Cube));
-szinti.kockaprefab2 = Prefab("Kocka2");
-szinti.kockaprefab3 = Prefab("Kocka3");
+var kocka = Engine.Prefab("Kocka");
+kocka.AddComponent<Szinti_Cube>();
+szinti.kockaprefab = kocka.transform;
+szinti.kockaprefab2 = Engine.Prefab("Kocka2").transform;
+szinti.kockaprefab3 = Engine.Prefab("Kocka3").transform;
 Add<Toweeer>("Tower").transform.position = new Vector3(0, -30, -60);
 Add<SpriteFace>("Sprite");
 var spin = Add<Spin>("Spin");
