@@ -35,7 +35,7 @@ public class AI_3 : MonoBehaviour {
 	/// Values 1 to 4 select a spawn point and 5 selects the player. Any other value leaves the
 	/// current target.
 	/// </summary>
-	public int xxx= Random.Range(0,6);
+	public int xxx;
 
 
 	public Transform bulletShoot_1;
@@ -59,7 +59,8 @@ public class AI_3 : MonoBehaviour {
 		// The player stays the target unless xxx picks otherwise below.
 		choosed = Player;
 
-		if (Random.Range (0, 20) > 19)
+		xxx = Random.Range(0,6);
+		if (Random.Range (0, 20) > 18)
 						xxx = Random.Range (0, 15);
 		switch (xxx) {
 		case 1:

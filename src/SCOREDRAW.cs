@@ -173,20 +173,20 @@ public class SCOREDRAW : MonoBehaviour {
 
 	/// <summary>
 	/// Picks a line from clock in seconds, and the first matching branch wins. Below 10 the first
-	/// line shows. At exactly 10 or from 20 on, the second shows. Strictly between 10 and 20, the
-	/// third shows.
+	/// line shows, from 10 to 20 the second, after 20 up to 23 the third, and after 23 the greeting
+	/// that follows num.
 	/// </summary>
 	public string randname()
 	{
 		if (clock < 10) {
 						return "OptimNULL           Function 2015";
-				} else if (clock >= 10 && clock <= 10 || clock >= 20) {
+				} else if (clock >= 10 && clock <= 20) {
 						return "by: Zemrik^Pollwaves";
 						
-				} else if (clock >= 10 && clock <= 20 || clock >= 23) {
+				} else if (clock >= 20 && clock <= 23) {
 						return "Music by: Tovald";
 						
-				} else if (clock <= 23) {
+				} else if (clock >= 23) {
 						return "Greeting: " + names ();
 				}
 

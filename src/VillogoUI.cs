@@ -18,13 +18,13 @@ public class VillogoUI : UnityEngine.MonoBehaviour
     {
         var samples = UnityEngine.AudioListener.GetSpectrumData(256, 0, UnityEngine.FFTWindow.BlackmanHarris);
 
-        // Alpha follows bin 5: a level of 0.01 gives alpha 100. Reading material gives this
-        // renderer its own copy.
+        // Alpha follows bin 5: a level of 0.01 gives alpha 100, and from 0.0255 up it stays 255.
+        // Reading material gives this renderer its own copy.
         rend.material.color = new UnityEngine.Color32(
             255,
             255,
             255,
-            (byte)(10000*samples[5])
+            (byte)UnityEngine.Mathf.Min(255, 10000*samples[5])
             );
 
         var go = UnityEngine.GameObject.Find("Image_");

@@ -56,6 +56,10 @@ public class LookTests : SceneTest
         var color = renderer.material.color;
         Assert.Equal(new Color(1, 1, 1, 100 / 255f), color);
         Assert.Equal(new Color(0, 0, 0, 0), image.color);
+
+        Engine.Spectrum[5] = 0.03f;
+        Run(1, 0.1f);
+        Assert.Equal(new Color(1, 1, 1, 1), renderer.material.color);
     }
 
     [Fact]

@@ -75,9 +75,8 @@ public class PlayTests : SceneTest
         Player(new Vector3(0, 6, -124));
         new GameObject("forogkozepnagylap");
         for (var i = 1; i <= 4; i++)
-            new GameObject("SpawnPoint_" + i).transform.position = new Vector3(500, 500, 500);
+            new GameObject("SpawnPoint_" + i).transform.position = new Vector3(0, 6, -124);
         var prefab = Prefab<AI_3>("Enemy_3").GetComponent<AI_3>();
-        prefab.xxx = 5;
         prefab.createeffect = prefab.explosion_1 = Engine.Prefab("explosion").transform;
         prefab.bulletShoot_1 = Prefab<Rigidbody>("EnemyBullet");
         var enemy = Object.Instantiate(prefab, new Vector3(), Quaternion.identity);
@@ -86,7 +85,11 @@ public class PlayTests : SceneTest
 
         var shot = GameObject.Find("EnemyBullet(Clone)").GetComponent<Rigidbody>();
         Near(new Vector3(0, 0.7071f, -0.7071f) * 20, shot.velocity);
-        Assert.Same(enemy.Player, enemy.choosed);
+
+        // Each enemy picks its first target in Start: the player or one of the spawn points.
+        var enemies = Enumerable.Range(0, 20).Select(_ => Object.Instantiate(prefab, new Vector3(), Quaternion.identity)).ToList();
+        Run(1, 0.01f);
+        Assert.Contains(enemies, e => e.choosed != e.Player);
     }
 
     [Fact]
@@ -250,14 +253,16 @@ public class PlayTests : SceneTest
     public void CreditLineFollowsTheClock()
     {
         var hud = Hud();
-        var lines = new[] { 9.9f, 10, 15, 20 }.Select(clock =>
+        hud.num = 2;
+        var lines = new[] { 9.9f, 10, 20, 21, 30 }.Select(clock =>
         {
             hud.clock = clock;
             return hud.randname();
         }).ToArray();
-        Assert.Equal(lines[1], lines[3]);
+        Assert.Equal(lines[1], lines[2]);
         Assert.StartsWith("by: ", lines[1]);
-        Assert.StartsWith("Music by: ", lines[2]);
+        Assert.StartsWith("Music by: ", lines[3]);
+        Assert.Equal("Greeting: Greet002\t", lines[4]);
         Assert.DoesNotContain("by: ", lines[0]);
     }
 

@@ -115,14 +115,27 @@ namespace UnityEngine
     public static class Random
     {
         static System.Random random = new System.Random();
+        /// <summary>Set while a script is constructed: the engine refuses random numbers then.</summary>
+        static bool constructing;
 
         public static void InitState(int seed) => random = new System.Random(seed);
 
         /// <summary>The maximum is left out.</summary>
-        public static int Range(int min, int max) => min < max ? random.Next(min, max) : min;
+        public static int Range(int min, int max) => min < max ? Generator().Next(min, max) : min;
 
         /// <summary>Both ends are in.</summary>
-        public static float Range(float min, float max) => min + (max - min) * (random.Next((1 << 24) + 1) / (float)(1 << 24));
+        public static float Range(float min, float max) => min + (max - min) * (Generator().Next((1 << 24) + 1) / (float)(1 << 24));
+
+        static System.Random Generator() => constructing
+            ? throw new InvalidOperationException("Random.Range can't be called while a script is constructed; call it in Awake or Start.")
+            : random;
+
+        internal static T Construct<T>(Func<T> make)
+        {
+            constructing = true;
+            try { return make(); }
+            finally { constructing = false; }
+        }
     }
 
     public static class Application

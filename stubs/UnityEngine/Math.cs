@@ -145,6 +145,7 @@ namespace UnityEngine
     public static class Mathf
     {
         public static float Round(float f) => MathF.Round(f);
+        public static float Min(float a, float b) => MathF.Min(a, b);
     }
 
     public struct Color

@@ -102,7 +102,7 @@ namespace UnityEngine
 
         public T AddComponent<T>() where T : Component, new()
         {
-            var component = new T { owner = this };
+            var component = Random.Construct(() => new T { owner = this });
             components.Add(component);
             if (inScene)
                 (component as MonoBehaviour)?.Call("Awake");
@@ -147,7 +147,7 @@ namespace UnityEngine
             copy.transform.localScale = source.transform.localScale;
             foreach (var component in source.components.Skip(1).Where(c => !c.removed))
             {
-                var made = (Component)Activator.CreateInstance(component.GetType());
+                var made = Random.Construct(() => (Component)Activator.CreateInstance(component.GetType()));
                 made.owner = copy;
                 copy.components.Add(made);
                 copies[component] = made;
