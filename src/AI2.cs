@@ -30,8 +30,7 @@ public class AI2 : MonoBehaviour {
 		transform.parent = GameObject.Find("forogkozepnagylap").transform;
 		transform.position = new Vector3 (transform.position.x, transform.position.y, -130);
 	
-		Transform emitter_1;
-		emitter_1 = (Transform) Instantiate(createeffect, transform.position, Quaternion.identity);
+		Instantiate(createeffect, transform.position, Quaternion.identity);
 	}
 	
 	void Update () {
@@ -54,8 +53,7 @@ public class AI2 : MonoBehaviour {
 		if(Healt < 1)
 		{
 			Destroy(gameObject, 0);
-			Transform prefab;
-			prefab = (Transform) Instantiate(explosion_1, transform.position, Quaternion.identity);
+			Instantiate(explosion_1, transform.position, Quaternion.identity);
 			SCOREDRAW sCOREDRAW = GameObject.Find("Text_Scoree").GetComponent(typeof(SCOREDRAW)) as SCOREDRAW;
 			sCOREDRAW.pointpluss();
 		}
@@ -64,15 +62,13 @@ public class AI2 : MonoBehaviour {
 	void OnCollisionEnter(Collision collision){
 		if(collision.gameObject.name == "stone_1"  || collision.gameObject.name == "stone_2" || collision.gameObject.name == "stone_3" || collision.gameObject.name == "stone_4" || collision.gameObject.name == "stone_5"  )
 		{
-			Transform prefab;
-			prefab = (Transform) Instantiate(explosion_1, transform.position, Quaternion.identity);
+			Instantiate(explosion_1, transform.position, Quaternion.identity);
 			Destroy(gameObject, 0);
 		}
 		
 		if(collision.gameObject.name == "PLAYER")
 		{
-			Transform expl;
-			expl = (Transform) Instantiate(explosion_1, transform.position, Quaternion.identity);
+			Instantiate(explosion_1, transform.position, Quaternion.identity);
 			SCOREDRAW sCOREDRAW = GameObject.Find("Text_Scoree").GetComponent(typeof(SCOREDRAW)) as SCOREDRAW;
 			sCOREDRAW.shieldMinus_2();
 			Destroy(gameObject, 0);
@@ -95,8 +91,7 @@ public class AI2 : MonoBehaviour {
 		if(collision.gameObject.name == "BIGBUMM(Clone)")
 		{
 			Destroy(gameObject, 0);
-			Transform prefab;
-			prefab = (Transform) Instantiate(explosion_1, transform.position, Quaternion.identity);
+			Instantiate(explosion_1, transform.position, Quaternion.identity);
 			SCOREDRAW sCOREDRAW = GameObject.Find("Text_Scoree").GetComponent(typeof(SCOREDRAW)) as SCOREDRAW;
 			sCOREDRAW.pointpluss();
 		}

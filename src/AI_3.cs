@@ -53,8 +53,7 @@ public class AI_3 : MonoBehaviour {
 
 		transform.position = new Vector3 (transform.position.x, transform.position.y, -130);
 
-		Transform emitter_1;
-		emitter_1 = (Transform) Instantiate(createeffect, transform.position, Quaternion.identity);
+		Instantiate(createeffect, transform.position, Quaternion.identity);
 
 		// The player stays the target unless xxx picks otherwise below.
 		choosed = Player;
@@ -123,7 +122,7 @@ public class AI_3 : MonoBehaviour {
 			} else {
 				// Only 29 passes, so about one frame in 30 fires.
 				if (Random.Range (0, 30) > 28) {
-						Transform ShootClone = (Transform)Instantiate (bulletShoot_1,
+						Transform ShootClone = Instantiate (bulletShoot_1,
 	                                      transform.position + relativePositionOffset,
 	                                      Quaternion.identity);
 						// The prefab needs a Rigidbody. The force goes along the enemy's up axis,
@@ -136,8 +135,7 @@ public class AI_3 : MonoBehaviour {
 		if(Healt < 1)
 		{
 			Destroy(gameObject, 0);
-			Transform prefab;
-			prefab = (Transform) Instantiate(explosion_1, transform.position, Quaternion.identity);
+			Instantiate(explosion_1, transform.position, Quaternion.identity);
 			SCOREDRAW sCOREDRAW = GameObject.Find("Text_Scoree").GetComponent(typeof(SCOREDRAW)) as SCOREDRAW;
 			sCOREDRAW.pointpluss();
 		}
@@ -147,15 +145,13 @@ public class AI_3 : MonoBehaviour {
 	void OnCollisionEnter(Collision collision){
 		if(collision.gameObject.name == "stone_1"  || collision.gameObject.name == "stone_2" || collision.gameObject.name == "stone_3" || collision.gameObject.name == "stone_4" || collision.gameObject.name == "stone_5"  )
 		{
-			Transform prefab;
-			prefab = (Transform) Instantiate(explosion_1, transform.position, Quaternion.identity);
+			Instantiate(explosion_1, transform.position, Quaternion.identity);
 			Destroy(gameObject, 0);
 		}
 		
 		if(collision.gameObject.name == "PLAYER")
 		{
-			Transform expl;
-			expl = (Transform) Instantiate(explosion_1, transform.position, Quaternion.identity);
+			Instantiate(explosion_1, transform.position, Quaternion.identity);
 			SCOREDRAW sCOREDRAW = GameObject.Find("Text_Scoree").GetComponent(typeof(SCOREDRAW)) as SCOREDRAW;
 			sCOREDRAW.shieldMinus_2();
 
@@ -177,8 +173,7 @@ public class AI_3 : MonoBehaviour {
 			Destroy(gameObject, 0);
 
 
-			Transform prefab;
-			prefab = (Transform) Instantiate(explosion_1, transform.position, Quaternion.identity);
+			Instantiate(explosion_1, transform.position, Quaternion.identity);
 			SCOREDRAW sCOREDRAW = GameObject.Find("Text_Scoree").GetComponent(typeof(SCOREDRAW)) as SCOREDRAW;
 
 			sCOREDRAW.pointpluss();

@@ -43,14 +43,12 @@ public class EnemyCreator_1 : MonoBehaviour {
 			// enemy_2.
 			if(RACOR > 0.5f)
 			{
-				Transform prefab;
-				prefab = (Transform) Instantiate(enemy_1, temp, Quaternion.identity);
+				Instantiate(enemy_1, temp, Quaternion.identity);
 				Instantiate(enemy_1, temp, Quaternion.identity);
 			}
 			else
 			{
-				Transform prefab;
-				prefab = (Transform) Instantiate(enemy_2, temp, Quaternion.identity);
+				Instantiate(enemy_2, temp, Quaternion.identity);
 			}
 
 			// A bins 1 to 5 sum above 0.2 adds a second spawn and counts a wave.
@@ -61,13 +59,11 @@ public class EnemyCreator_1 : MonoBehaviour {
 				
 				if(RACORPLUS > 0.5f)
 				{
-					Transform prefab;
-					prefab = (Transform) Instantiate(enemy_1, temp1, Quaternion.identity);
+					Instantiate(enemy_1, temp1, Quaternion.identity);
 				}
 				else
 				{
-					Transform prefab;
-					prefab = (Transform) Instantiate(enemy_2, temp1, Quaternion.identity);
+					Instantiate(enemy_2, temp1, Quaternion.identity);
 				}
 				waweNum++;
 			}

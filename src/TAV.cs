@@ -20,7 +20,7 @@ public class TAV : MonoBehaviour
         // never trigger the explosion.
         if (collision.gameObject.name == "Enemy_2" || collision.gameObject.name == "Enemy_3" || collision.gameObject.name == "stone_1" || collision.gameObject.name == "stone_2" || collision.gameObject.name == "stone_3" || collision.gameObject.name == "stone_4" || collision.gameObject.name == "stone_5")
         {
-            var explosion = (Transform)Instantiate(explosion_Effect, transform.position, Quaternion.identity);
+            Instantiate(explosion_Effect, transform.position, Quaternion.identity);
             // A zero delay removes the projectile at the end of this frame, after the explosion
             // spawns.
             Destroy(gameObject, 0);
