@@ -16,24 +16,21 @@ public class particlerecolorscript : UnityEngine.MonoBehaviour
 	{
 		// Finds Shoot_left and its component three times; both must exist when Start runs or the
 		// cast result is null and the call throws.
-		float num = ((shoot_2_LR) UnityEngine.GameObject.Find("Shoot_left").GetComponent(typeof(shoot_2_LR))).col1a();
-		float num2 = ((shoot_2_LR) UnityEngine.GameObject.Find("Shoot_left").GetComponent(typeof(shoot_2_LR))).col2a();
-		float num3 = ((shoot_2_LR) UnityEngine.GameObject.Find("Shoot_left").GetComponent(typeof(shoot_2_LR))).col3a();
-		float[] fArray = UnityEngine.AudioListener.GetSpectrumData(256, 0, UnityEngine.FFTWindow.Hamming);
-		UnityEngine.ParticleAnimator componentOf = ((UnityEngine.Component) this).GetComponent<UnityEngine.ParticleAnimator>();
+		float red = ((shoot_2_LR) UnityEngine.GameObject.Find("Shoot_left").GetComponent(typeof(shoot_2_LR))).col1a();
+		float green = ((shoot_2_LR) UnityEngine.GameObject.Find("Shoot_left").GetComponent(typeof(shoot_2_LR))).col2a();
+		float blue = ((shoot_2_LR) UnityEngine.GameObject.Find("Shoot_left").GetComponent(typeof(shoot_2_LR))).col3a();
+		UnityEngine.ParticleAnimator animator = GetComponent<UnityEngine.ParticleAnimator>();
 		// The colours are edited in a local array and then assigned back, so the animator only
 		// sees them after the assignment at the end.
-		UnityEngine.Color[] color = componentOf.colorAnimation;
-		// This sum is computed but nothing below reads it, so it has no effect on the colours.
-		float num4 = (fArray[3] + fArray[2] + fArray[4] + fArray[5]) * 20f;
+		UnityEngine.Color[] colors = animator.colorAnimation;
 		// All five animation slots get one opaque colour, so particles keep a constant colour over
 		// their lifetime; colorAnimation must hold at least five entries.
-		UnityEngine.Color color2 = color[0] = new UnityEngine.Color(num, num2, num3, 1f);
-		UnityEngine.Color color3 = color[1] = new UnityEngine.Color(num, num2, num3, 1f);
-		UnityEngine.Color color4 = color[2] = new UnityEngine.Color(num, num2, num3, 1f);
-		UnityEngine.Color color5 = color[3] = new UnityEngine.Color(num, num2, num3, 1f);
-		UnityEngine.Color color6 = color[4] = new UnityEngine.Color(num, num2, num3, 1f);
-		UnityEngine.Color[] colorAnimation = componentOf.colorAnimation = color;
+		colors[0] = new UnityEngine.Color(red, green, blue, 1f);
+		colors[1] = new UnityEngine.Color(red, green, blue, 1f);
+		colors[2] = new UnityEngine.Color(red, green, blue, 1f);
+		colors[3] = new UnityEngine.Color(red, green, blue, 1f);
+		colors[4] = new UnityEngine.Color(red, green, blue, 1f);
+		animator.colorAnimation = colors;
 	}
 
 	public virtual void Update()
