@@ -13,11 +13,8 @@ public class SzintiCreator : UnityEngine.MonoBehaviour
         // 256 read by Szinti_Cube.
         for (int i = 0; i < 255; i++)
         {
-            UnityEngine.Vector3 Position1;
-            Position1 = new UnityEngine.Vector3(i - 128,0,0);
-            UnityEngine.Transform clonedObject;
             // kockaprefab must carry Szinti_Cube, or the setup calls below throw.
-            clonedObject = UnityEngine.Object.Instantiate(kockaprefab, Position1, UnityEngine.Quaternion.identity);
+            UnityEngine.Transform clonedObject = UnityEngine.Object.Instantiate(kockaprefab, new UnityEngine.Vector3(i - 128, 0, 0), UnityEngine.Quaternion.identity);
             (clonedObject.GetComponent(typeof(Szinti_Cube)) as Szinti_Cube).asda(i);
             (clonedObject.GetComponent(typeof(Szinti_Cube)) as Szinti_Cube).asda2(x);
         }
@@ -25,18 +22,12 @@ public class SzintiCreator : UnityEngine.MonoBehaviour
         // Every fifth slot: 51 copies, i = 0 to 250.
         for (int i = 0; i < 255; i=i+5)
         {
-            UnityEngine.Vector3 Position2;
-            Position2 = new UnityEngine.Vector3(i - 128, 0, 0);
-            UnityEngine.Transform clonedObject;
-            clonedObject = UnityEngine.Object.Instantiate(kockaprefab2, Position2, UnityEngine.Quaternion.identity);
+            UnityEngine.Object.Instantiate(kockaprefab2, new UnityEngine.Vector3(i - 128, 0, 0), UnityEngine.Quaternion.identity);
 
         }
         for (int i = 0; i < 255; i++)
         {
-            UnityEngine.Vector3 Position3;
-            Position3 = new UnityEngine.Vector3(i - 128, 0, 0);
-            UnityEngine.Transform clonedObject;
-            clonedObject = UnityEngine.Object.Instantiate(kockaprefab3, Position3, UnityEngine.Quaternion.identity);
+            UnityEngine.Object.Instantiate(kockaprefab3, new UnityEngine.Vector3(i - 128, 0, 0), UnityEngine.Quaternion.identity);
         }
 
     }
