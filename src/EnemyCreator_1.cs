@@ -36,34 +36,34 @@ public class EnemyCreator_1 : MonoBehaviour {
 			clock = 0;
 
 			// Spawn box is x -45 to 45 and y -25 to 25, at depth -130.
-			Vector3 temp = new Vector3 (Random.Range (-45f, 45f), Random.Range (-25f, 25f), -130f);
-			float RACOR = Random.Range(0f,1f);
+			Vector3 spawnPoint = new Vector3 (Random.Range (-45f, 45f), Random.Range (-25f, 25f), -130f);
+			float pick = Random.Range(0f,1f);
 
 			// About half the waves spawn two enemy_1 at the same point. The rest spawn one
 			// enemy_2.
-			if(RACOR > 0.5f)
+			if(pick > 0.5f)
 			{
-				Instantiate(enemy_1, temp, Quaternion.identity);
-				Instantiate(enemy_1, temp, Quaternion.identity);
+				Instantiate(enemy_1, spawnPoint, Quaternion.identity);
+				Instantiate(enemy_1, spawnPoint, Quaternion.identity);
 			}
 			else
 			{
-				Instantiate(enemy_2, temp, Quaternion.identity);
+				Instantiate(enemy_2, spawnPoint, Quaternion.identity);
 			}
 
 			// A bins 1 to 5 sum above 0.2 adds a second spawn and counts a wave.
 			if(speedaudio > 10)
 			{
-				Vector3 temp1 = new Vector3 (Random.Range (-45f, 45f), Random.Range (-25f, 25f), -130f);
-				float RACORPLUS = Random.Range(0f,1f);
+				Vector3 extraSpawnPoint = new Vector3 (Random.Range (-45f, 45f), Random.Range (-25f, 25f), -130f);
+				float extraPick = Random.Range(0f,1f);
 				
-				if(RACORPLUS > 0.5f)
+				if(extraPick > 0.5f)
 				{
-					Instantiate(enemy_1, temp1, Quaternion.identity);
+					Instantiate(enemy_1, extraSpawnPoint, Quaternion.identity);
 				}
 				else
 				{
-					Instantiate(enemy_2, temp1, Quaternion.identity);
+					Instantiate(enemy_2, extraSpawnPoint, Quaternion.identity);
 				}
 				waweNum++;
 			}

@@ -28,11 +28,10 @@ public class shoot : UnityEngine.MonoBehaviour
             if (UnityEngine.Input.GetMouseButton(0) && som > 10 || UnityEngine.Input.GetMouseButton(0) && clockl > 1)
             {
                 clockl = 0;
-                UnityEngine.Transform ee;
-                ee = UnityEngine.Object.Instantiate(enemyprefab, transform.position + relativePositionOffset, UnityEngine.Quaternion.identity);
+                UnityEngine.Transform shot = UnityEngine.Object.Instantiate(enemyprefab, transform.position + relativePositionOffset, UnityEngine.Quaternion.identity);
                 // The prefab needs a Rigidbody. Louder bass shoots harder: som 12 gives 10 + 360 =
                 // 370.
-                ee.GetComponent<UnityEngine.Rigidbody>().AddForce(transform.up * (shootForce + som * 30));
+                shot.GetComponent<UnityEngine.Rigidbody>().AddForce(transform.up * (shootForce + som * 30));
 
             }
 

@@ -54,9 +54,8 @@ public class shoot_2_LR : UnityEngine.MonoBehaviour
             if (UnityEngine.Input.GetMouseButton(0) && som > 10 || UnityEngine.Input.GetMouseButton(0) && clockl > 1  )
             {
                 clockl = 0;
-                UnityEngine.Transform ee;
-                ee = UnityEngine.Object.Instantiate(enemyprefab, transform.position + relativePositionOffset, UnityEngine.Quaternion.identity);
-                ee.GetComponent<UnityEngine.Rigidbody>().AddForce(transform.up * (shootForce + som * 30));
+                UnityEngine.Transform shot = UnityEngine.Object.Instantiate(enemyprefab, transform.position + relativePositionOffset, UnityEngine.Quaternion.identity);
+                shot.GetComponent<UnityEngine.Rigidbody>().AddForce(transform.up * (shootForce + som * 30));
 
 
             }
