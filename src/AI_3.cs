@@ -40,7 +40,7 @@ public class AI_3 : MonoBehaviour {
 
 	public Transform bulletShoot_1;
 	public float shootForce = 1000;
-	public Vector3 relativePositionOffset = new Vector3(0,0,0);
+	public Vector3 relativePositionOffset = Vector3.zero;
 	
 	void Start () {
 		Player = GameObject.Find("PLAYER").transform;

@@ -92,7 +92,7 @@ public class SCOREDRAW : MonoBehaviour {
 			// origin it is moved to.
 			Transform _player = GameObject.Find("PLAYER").transform;
 			Instantiate(explosion_1,_player.transform.position,Quaternion.identity);
-			_player.transform.position = _player.transform.position = new Vector3 (0,0,0);
+			_player.transform.position = Vector3.zero;
 			Instantiate(explosion_1,_player.transform.position,Quaternion.identity);
 		}
 

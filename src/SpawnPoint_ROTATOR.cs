@@ -10,6 +10,6 @@ public class SpawnPoint_ROTATOR : UnityEngine.MonoBehaviour
     /// <summary>
     /// Degrees per second about local z; the default 2 is a slow turn.
     /// </summary>
-    public virtual void Update() => transform.Rotate(new UnityEngine.Vector3(0, 0, 1) * UnityEngine.Time.deltaTime * rotspeed);
+    public virtual void Update() => transform.Rotate(UnityEngine.Vector3.forward * UnityEngine.Time.deltaTime * rotspeed);
     public virtual void Main() { }
 }

@@ -4,7 +4,7 @@ public class shoot : UnityEngine.MonoBehaviour
 
     public UnityEngine.Transform enemyprefab;
     public UnityEngine.Transform clonedObject;
-    public UnityEngine.Vector3 relativePositionOffset = new UnityEngine.Vector3(0, 0, 0);
+    public UnityEngine.Vector3 relativePositionOffset = UnityEngine.Vector3.zero;
     public float shootForce = 10;
     public int allow = 1;
     public float clockl;
