@@ -14,7 +14,6 @@ public class Cameraeffect : MonoBehaviour {
 	void Update () {
 		Transform _player = GameObject.Find("PLAYER").transform;
 		Transform child_1 = GameObject.Find("KOZPONT").transform;
-		float distance = Vector3.Distance (_player.transform.position, child_1.transform.position);
 		transform.LookAt (target);
 		// Edits the raw quaternion z component after aiming at the player. This is not a roll
 		// angle in degrees.

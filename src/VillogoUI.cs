@@ -27,7 +27,6 @@ public class VillogoUI : UnityEngine.MonoBehaviour
             (byte)UnityEngine.Mathf.Min(255, 10000*samples[5])
             );
 
-        var go = UnityEngine.GameObject.Find("Image_");
         img.color = new UnityEngine.Color32(0,0,0,0);
         UnityEngine.Debug.Log(img);
     }
